@@ -126,7 +126,7 @@ public class GameController : MonoBehaviour
 		ActiveNo = randno ();//calls randno to get active no (recurly)
 		parkings[ActiveNo-1].SetActive(true);//setsparking active    
 
-		levelup=false;
+		trig=false;
 	}
 	/// <summary>
 	/// Returns a 1-based spot number different from the current one. The nested call's return value

@@ -38,4 +38,21 @@ public class GameTests
 		Ride(game, "tree", 1.6f);
 		Assert.Contains("controls Bike", Shown());
 	}
+	[Fact]
+	public void FiveDeliveriesLevelUp()
+	{
+		var game = Load(2);
+		var body = game.gameObject.GetComponent<Rigidbody>();
+		for (int delivered = 1; delivered <= 5; delivered++)
+		{
+			var spot = game.ActiveNo;
+			body.constraints = RigidbodyConstraints.FreezeAll;
+			Ride(game, "Parking", 2.5f);
+			game.Nexttarget();
+			Assert.Equal((delivered, true, RigidbodyConstraints.None), (Object.scene.FindAll(g => g.name == "Boy(Clone)").Count, spot != game.ActiveNo, body.constraints));
+		}
+		Object.Step();
+		Assert.Contains("levelpnl Bike", Shown());
+		Assert.Equal(0, Time.timeScale);
+	}
 }
