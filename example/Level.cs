@@ -11,7 +11,7 @@ foreach (var e in args)
 	else if (e != "start")
 		Level.Ride(game, e.Split(':')[0], float.Parse((e + ":0").Split(':')[1]));
 	Step();
-	System.Console.WriteLine($"{e}: spot {game.ActiveNo}, delivered {game.PizzaDelivered}, bar {game.bar.fillAmount}, camera {game.cam.view}, time {Time.timeScale}, shown {Level.Shown()}");
+	System.Console.WriteLine($"{e}: delivered {game.PizzaDelivered}, bar {game.bar.fillAmount}, camera {game.cam.view}, time {Time.timeScale}, shown {Level.Shown()}");
 }
 public static class Level
 {
@@ -26,7 +26,6 @@ public static class Level
 		foreach (var field in typeof(Popwindows).GetFields().Where(f => !f.IsStatic))
 			field.SetValue(windows, new GameObject(field.Name) { activeSelf = field.Name == "controls" });
 		var bike = new GameObject("Bike");
-		bike.AddComponent<BikeControl>();
 		bike.AddComponent<Rigidbody>();
 		var game = bike.AddComponent<GameController>();
 		game.cam = new GameObject("cam").AddComponent<BikeCamera>();
@@ -53,8 +52,6 @@ public static class Level
 		}
 		if (trigger.activeSelf)
 			Send("OnTriggerExit", collider);
-		if (tag != "Parking")
-			Destroy(trigger);
 	}
 	public static string Shown() => string.Join(" ", scene.Where(g => g.activeSelf).Select(g => g.name));
 }

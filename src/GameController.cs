@@ -43,7 +43,7 @@ public class GameController : MonoBehaviour
 		ActiveNo = PlayerPrefs.GetInt("CurrentLevel");
 		if (ActiveNo == 3 || ActiveNo == 7) {
 			Popwindows.instance.jumper.SetActive (true);
-			Popwindows.instance.jumperForLevel7.SetActive (true);
+			Popwindows.instance.jumperForLevel7.SetActive (ActiveNo == 7);
 		}
 		if (ActiveNo == 5) {
 			Popwindows.instance.particlesForLevel5.SetActive (true);
@@ -120,6 +120,7 @@ public class GameController : MonoBehaviour
 	{
 		
 		Destroy (parkings [ActiveNo - 1]);//(destroys the one we last used)
+		parkings[ActiveNo-1]=null;
 		Destroy (icon);
 		PizzaDelivered++;//adds one delivery
 		gameObject.GetComponent<Rigidbody>().constraints=RigidbodyConstraints.None;
@@ -127,6 +128,8 @@ public class GameController : MonoBehaviour
 		parkings[ActiveNo-1].SetActive(true);//setsparking active    
 
 		trig=false;
+		bar.fillAmount=0;
+		bar.gameObject.SetActive(true);
 	}
 	/// <summary>
 	/// Returns a 1-based spot number different from the current one. The nested call's return value
@@ -135,7 +138,7 @@ public class GameController : MonoBehaviour
 	public int randno()
 	{
 		int a = Random.Range (0, parkings.Length);
-		if (a == ActiveNo - 1) {
+		if (a == ActiveNo - 1 || parkings [a] == null) {
 			randno ();
 		} else {
 			ActiveNo = a + 1;

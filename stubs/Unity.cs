@@ -52,7 +52,7 @@ namespace UnityEngine
 	public class Transform : Component { public object position; }
 	public class Collider : Component { }
 	public class Rigidbody : Component { public RigidbodyConstraints constraints; }
-	public enum RigidbodyConstraints { None, FreezeAll = 126 }
+	public enum RigidbodyConstraints { None, FreezeAll }
 	public struct Quaternion { public static Quaternion identity; }
 	public static class Time { public static float timeScale = 1, deltaTime; }
 	public static class PlayerPrefs

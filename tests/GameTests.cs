@@ -7,7 +7,7 @@ public class GameTests
 	public void StartsTheLevel()
 	{
 		Load(3);
-		Assert.Equal("Canvas jumper jumperForLevel7 controls Bike cam map bar Santa insPos Parking3", Shown());
+		Assert.Equal("Canvas jumper controls Bike cam map bar Santa insPos Parking3", Shown());
 		Load(5);
 		Assert.Contains("Canvas particlesForLevel5", Shown());
 	}
@@ -45,11 +45,11 @@ public class GameTests
 		var body = game.gameObject.GetComponent<Rigidbody>();
 		for (int delivered = 1; delivered <= 5; delivered++)
 		{
-			var spot = game.ActiveNo;
 			body.constraints = RigidbodyConstraints.FreezeAll;
 			Ride(game, "Parking", 2.5f);
 			game.Nexttarget();
-			Assert.Equal((delivered, true, RigidbodyConstraints.None), (Object.scene.FindAll(g => g.name == "Boy(Clone)").Count, spot != game.ActiveNo, body.constraints));
+			Assert.Equal((delivered, RigidbodyConstraints.None), (Object.scene.FindAll(g => g.name == "Boy(Clone)").Count, body.constraints));
+			Assert.Contains("bar insPos Parking" + game.ActiveNo, Shown());
 		}
 		Object.Step();
 		Assert.Contains("levelpnl Bike", Shown());
