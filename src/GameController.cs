@@ -102,7 +102,7 @@ public class GameController : MonoBehaviour
 				cam.cam (4);
 				col.gameObject.SetActive (false);//this col is for Parking, not a target
 				bar.gameObject.SetActive (false);
-				GameObject man = Instantiate (Boy, insPos.transform.position, Quaternion.identity)as GameObject;
+				Instantiate (Boy, insPos.transform.position, Quaternion.identity);
 				// Stops the character from being spawned again on later frames spent on the spot.
 				trig = true;
 				Santa.SetActive (false);
