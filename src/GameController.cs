@@ -34,7 +34,7 @@ public class GameController : MonoBehaviour
 		cam.BikerMan = Santa.transform;
 
 
-		bikeControl = FindObjectOfType(typeof(BikeControl)) as BikeControl;
+		bikeControl = FindObjectOfType<BikeControl>();
 
 	}
 	void Start(){

@@ -12,7 +12,7 @@ namespace UnityEngine
 		public static List<GameObject> scene = new();
 		public static List<IEnumerator> routines = new();
 		public static void Destroy(Object obj) => scene.Remove(obj as GameObject);
-		public static Object FindObjectOfType(Type type) => scene.SelectMany(g => g.components).FirstOrDefault(type.IsInstanceOfType);
+		public static T FindObjectOfType<T>() => scene.SelectMany(g => g.components).OfType<T>().FirstOrDefault();
 		public static GameObject Instantiate(GameObject original, object position, Quaternion rotation) => new(original.name + "(Clone)");
 		public static void Send(string message, params object[] args) => scene.SelectMany(g => g.components).ToList()
 			.ForEach(script => script.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(script, args));
