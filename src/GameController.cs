@@ -38,7 +38,7 @@ public class GameController : MonoBehaviour
 
 	}
 	void Start(){
-		map.m_Target = this.gameObject;
+		map.m_Target = gameObject;
 		map.gameObject.SetActive(true);
 		ActiveNo = PlayerPrefs.GetInt("CurrentLevel");
 		if (ActiveNo == 3 || ActiveNo == 7) {
